@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class RayCastAim : MonoBehaviour
+{
+    RaycastHit hitinfo;
+    public Sprite Normal, HighLite;
+    // Update is called once per frame
+    void Update()
+    {
+        Vector3 aimobj = transform.TransformDirection(Vector3.forward);
+        // Looks 100 units along local forward.
+        if (Physics.Raycast(transform.position, aimobj, out hitinfo, 100))
+        {
+            // When nothing is hit, the sprite keeps its last state.
+            if (hitinfo.transform.tag == "Enemy")
+            {
+                gameObject.GetComponent<SpriteRenderer>().sprite = HighLite;
+
+            }
+            else
+            {
+                gameObject.GetComponent<SpriteRenderer>().sprite = Normal;
+            }
+        }
+    }
+
+}

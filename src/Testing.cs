@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class Testing : MonoBehaviour {
+
+	void Start ()
+    {
+        
+    }
+	
+}
