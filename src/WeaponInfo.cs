@@ -35,7 +35,7 @@ public class WeaponInfo : MonoBehaviour {
 
 
                 costlabel.SetActive(false);
-                WeaponUnlock.wu.watchvideobardisable();
+                PopupManager.pm.watchvideobardisable();
                
 
             }
@@ -45,7 +45,7 @@ public class WeaponInfo : MonoBehaviour {
                
 
 
-                WeaponUnlock.wu.watchvideobarenable();
+                PopupManager.pm.watchvideobarenable();
                 costlabel.SetActive(true);
                 
             }
