@@ -124,6 +124,11 @@ public class LevelTests : Fresh
             Scenes.Hit();
             GameObject dead = zBloodParticle.zbldreferenece.gameObject;
             cameras.primaryCamera.enabled = false;
+            cameras.secondaryCamera.enabled = true;
+            foreach (GameObject control in cameras.Input_Canvas_Cf)
+            {
+                control.SetActive(false);
+            }
             for (int frame = 0; frame < 500 && !next.activeSelf; frame++)
             {
                 Engine.Step();
@@ -131,6 +136,7 @@ public class LevelTests : Fresh
             Engine.Step();
             Assert.True(Gone(dead));
             Assert.Same(next, zBloodParticle.zbldreferenece.gameObject);
+            Assert.False(cameras.secondaryCamera.enabled);
             Assert.True(cameras.primaryCamera.enabled && cameras.Input_Canvas_Cf[0].activeSelf && cameras.Input_Canvas_Cf[1].activeSelf && cameras.Input_Canvas_Cf[2].activeSelf);
             Assert.True(level.Shark_1_Shark.GetComponent<zBloodParticle>().Real_player.activeSelf);
             GameObject follower = level.directioLight_Alias_NextShark.GetComponent<LevelContinueScript_Reset>().follower_testNearPlayer2;
