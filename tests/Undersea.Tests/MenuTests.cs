@@ -157,7 +157,7 @@ public class MenuTests : Fresh
     [Fact]
     public void WeaponShopShowsBuyForALockedWeaponAndFillsTheVideoBar()
     {
-        Make<PopupManager>();
+        Make<PopupManager>().watchvideobar.SetActive(false);
         WeaponInfo free = Make<WeaponInfo>(), locked = Make<WeaponInfo>();
         locked.weaponvalue = 1;
         WatchVideoScript video = Make<WatchVideoScript>();
