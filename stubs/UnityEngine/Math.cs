@@ -33,7 +33,6 @@ namespace UnityEngine
         public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
         public override bool Equals(object other) { return other is Vector3 v && this == v; }
         public override int GetHashCode() { return (x, y, z).GetHashCode(); }
-        public override string ToString() { return $"({x:F2}, {y:F2}, {z:F2})"; }
 
         public static Vector3 Cross(Vector3 a, Vector3 b)
         {

@@ -12,19 +12,12 @@ namespace UnityEngine
         public static float deltaTime { get; internal set; }
         /// <summary>0 freezes scaled time, and with it pending Invoke calls.</summary>
         public static float timeScale { get; set; } = 1;
-        public static float time { get { return (float)Engine.clock; } }
     }
 
     public static class Screen
     {
-        public static int width { get; private set; } = 1280;
-        public static int height { get; private set; } = 720;
-
-        public static void SetResolution(int width, int height, bool fullscreen)
-        {
-            Screen.width = width;
-            Screen.height = height;
-        }
+        public static int width { get; } = 1280;
+        public static int height { get; } = 720;
     }
 
     public static class Input
@@ -60,17 +53,12 @@ namespace UnityEngine
 
     public static class Random
     {
-        static System.Random generator = new System.Random();
+        static readonly System.Random generator = new System.Random();
 
         /// <summary>The max is excluded.</summary>
         public static int Range(int min, int max)
         {
             return max > min ? generator.Next(min, max) : min;
-        }
-
-        public static void InitState(int seed)
-        {
-            generator = new System.Random(seed);
         }
     }
 
