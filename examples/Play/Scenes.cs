@@ -114,15 +114,22 @@ public static class Scenes
                 zBloodParticle blood = creature.AddComponent<zBloodParticle>();
                 blood.Real_player = swimmer;
                 blood.directinlight = light;
-                // The HUD, cameras and checks are the scene's own, shared by every creature.
-                foreach (FieldInfo shared in typeof(zBloodParticle).GetFields())
+                if (first == null)
                 {
-                    if (first != null && shared.FieldType == typeof(GameObject))
+                    first = Wire(blood);
+                }
+                else
+                {
+                    // The HUD, cameras and checks are the scene's own, shared by every creature.
+                    foreach (FieldInfo shared in typeof(zBloodParticle).GetFields())
                     {
-                        shared.SetValue(blood, shared.GetValue(first));
+                        if (shared.FieldType == typeof(GameObject))
+                        {
+                            shared.SetValue(blood, shared.GetValue(first));
+                        }
                     }
                 }
-                first = first ?? Wire(blood);
+                creature.SetActive(false);
                 field.SetValue(level, creature);
             }
             else if (field.Name.EndsWith("dress"))
@@ -160,13 +167,6 @@ public static class Scenes
         security.ui2 = controls[1];
         security.ui3 = controls[2];
         new GameObject("follow_Octopus").AddComponent<follow_Octopus>().octopus = octopus;
-        foreach (FieldInfo field in typeof(LeveL_Open_Intigration_).GetFields())
-        {
-            if (field.Name.StartsWith("Shark_"))
-            {
-                ((GameObject)field.GetValue(level)).SetActive(false);
-            }
-        }
 
         // The continue scripts bring the next creature in with the diver, full health and the
         // enemy checks back.
