@@ -27,27 +27,20 @@ else if (scene == "level")
     }
     Scenes.Level();
     Engine.Run(0.1f);
-    // A level outside 1 to 30 puts no creature in play, so there is nothing to hit; once the game
-    // has loaded another scene, no more arrows fly.
-    for (int hits = args.Length > 2 ? int.Parse(args[2]) : 0; hits > 0 && zBloodParticle.zbldreferenece != null && Application.loadedLevel == 0; hits--)
+    // A level outside 1 to 30 puts no creature in play, so there is nothing to hit.
+    for (int hits = args.Length > 2 ? int.Parse(args[2]) : 0; hits > 0 && zBloodParticle.zbldreferenece != null; hits--)
     {
-        // Each arrow waits, up to 30 s, for a creature in play that can take it (Health 1 to 3):
-        // in a chained level the next one comes in a few seconds after the last one dies.
-        for (int frame = 0; frame < 1500 && Application.loadedLevel == 0 && (zBloodParticle.zbldreferenece.Health < 1 || zBloodParticle.zbldreferenece.Health > 3); frame++)
-        {
-            Engine.Step();
-        }
+        // Each arrow waits for a creature in play that can take it (Health 1 to 3): in a chained
+        // level the next one comes in a few seconds after the last one dies. Once the game has
+        // loaded another scene, no more arrows fly.
+        RunWhile(() => zBloodParticle.zbldreferenece.Health < 1 || zBloodParticle.zbldreferenece.Health > 3);
         if (Application.loadedLevel != 0)
         {
             break;
         }
         Scenes.Hit();
     }
-    // Until the game loads another scene, or 30 s pass.
-    for (int frame = 0; frame < 1500 && Application.loadedLevel == 0; frame++)
-    {
-        Engine.Step();
-    }
+    RunWhile(() => true);
     Console.WriteLine("scene " + Application.loadedLevel + ", Level " + PlayerPrefs.GetInt("Level")
         + ", Earned_Score " + PlayerPrefs.GetInt("Earned_Score") + ", Level_Clear " + PlayerPrefs.GetInt("Level_Clear"));
 }
@@ -58,3 +51,12 @@ else
 }
 PlayerPrefs.Save();
 return 0;
+
+// Runs frames while the wait goes on, until the game loads another scene, or 30 s pass.
+static void RunWhile(Func<bool> waiting)
+{
+    for (int frame = 0; frame < 1500 && Application.loadedLevel == 0 && waiting(); frame++)
+    {
+        Engine.Step();
+    }
+}
