@@ -7,8 +7,9 @@ public class SoundSystem : MonoBehaviour
     public GameObject BGM, AllSounds;
     void Awake()
     {
-        PlayerPrefs.SetInt("Music1", 1);
-        PlayerPrefs.SetInt("Sound1", 1);
+        // On by default; a saved choice stays.
+        PlayerPrefs.SetInt("Music1", PlayerPrefs.GetInt("Music1", 1));
+        PlayerPrefs.SetInt("Sound1", PlayerPrefs.GetInt("Sound1", 1));
     }
 
     void Start()

@@ -104,10 +104,10 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>0 for a missing key.</summary>
-        public static int GetInt(string key)
+        /// <summary>The default, 0 unless given, for a missing key.</summary>
+        public static int GetInt(string key, int defaultValue = 0)
         {
-            return Values.TryGetValue(key, out int value) ? value : 0;
+            return Values.TryGetValue(key, out int value) ? value : defaultValue;
         }
 
         public static void SetInt(string key, int value)

@@ -75,6 +75,13 @@ public class MenuTests : Fresh
         Assert.True(sound.MusicOnslider.activeSelf && sound.SoundOnSlider.activeSelf);
         Assert.Equal(0, PlayerPrefs.GetInt("Music1") + PlayerPrefs.GetInt("Sound1"));
 
+        Engine.Reset();
+        Scenes.Menu();
+        Engine.Step();
+        sound = GameObject.Find("SoundSystem").GetComponent<SoundSystem>();
+        Assert.False(sound.BGM.activeSelf || sound.AllSounds.activeSelf);
+        Assert.True(sound.MusicOnslider.activeSelf && sound.SoundOnSlider.activeSelf);
+
         sound.MusicOn();
         sound.SoundOn();
         Assert.True(sound.BGM.activeSelf && sound.AllSounds.activeSelf && sound.MusicOffSlider.activeSelf && sound.SoundoffSlider.activeSelf);
