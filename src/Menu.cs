@@ -3,7 +3,7 @@ using System;
 
 /// <summary>
 /// Daily login bonus kept in PlayerPrefs. DifferentDate is today's day-of-month minus TotalDays,
-/// and Previousvalue is the offset expected at the next visit.
+/// plus ValueToAdd after a month change, and Previousvalue is the offset expected at the next visit.
 /// </summary>
 public class Menu : MonoBehaviour {
 	
@@ -44,9 +44,8 @@ public class Menu : MonoBehaviour {
 
 	
 	void Start () {
-		// Start runs after Awake. GiveDailyBonus never writes Previousvalue, so this reads the
-		// value from the last claim.
-		HowManyDays = PlayerPrefs.GetInt ("Previousvalue") + 1 ;
+		// Start runs after Awake, so this reads the streak count GiveDailyBonus has just set.
+		HowManyDays = PlayerPrefs.GetInt ("CurrentDayCount") ;
 		DayText.text = ("DAY "+HowManyDays);
 		HelpText.enabled = false;
 		// Integer division, for example 1280 / 40 = 32.
@@ -65,6 +64,11 @@ public class Menu : MonoBehaviour {
 	/// </summary>
 	private void GiveDailyBonus()
 	{
+		// A bonus given earlier today and not yet claimed: the same month and the same offset as at
+		// the last launch. Its page shows again, but it is neither counted nor paid again.
+		bool givenToday = (PlayerPrefs.GetInt ("CallTheDailyBonus") == 1) && (PlayerPrefs.GetInt ("MonthNumber") == currentdate.Month)
+			&& (PlayerPrefs.GetInt ("DifferentDate") == currentdate.Day - PlayerPrefs.GetInt ("TotalDays") + PlayerPrefs.GetInt ("ValueToAdd"));
+
 		// Month Code
 		String MonthNew = String.Format("{0:D1}", currentdate.Month);
 		Debug.Log("MonthNew"+MonthNew);
@@ -84,12 +88,12 @@ public class Menu : MonoBehaviour {
 		}
 
 
-		// When the month number goes down, as from December to January, only the stored month is
-		// reset.
+		// When the month number goes down, as from December to January, the stored month is cleared
+		// so that the next month step below runs as well.
 		if (PlayerPrefs.GetInt ("MonthNumber") > parsedMonthValue)
 		{
 			Debug.Log("Dec Month");
-			PlayerPrefs.SetInt ("MonthNumber", parsedMonthValue);
+			PlayerPrefs.SetInt ("MonthNumber", 0);
 		}
 
 		if (parsedMonthValue > PlayerPrefs.GetInt ("MonthNumber"))
@@ -116,15 +120,17 @@ public class Menu : MonoBehaviour {
 			Debug.Log("aaaaaaaaaaaaaa");
 			PlayerPrefs.SetInt ("TotalDays", parsedDayValue);
 		}
-		PlayerPrefs.SetInt ("DifferentDate", (parsedDayValue - PlayerPrefs.GetInt ("TotalDays")));
+		// ValueToAdd carries the offset over a month change.
+		PlayerPrefs.SetInt ("DifferentDate", (parsedDayValue - PlayerPrefs.GetInt ("TotalDays") + PlayerPrefs.GetInt ("ValueToAdd")));
 
 		
 		Debug.Log("DifferentDate" + PlayerPrefs.GetInt ("DifferentDate"));
 
 		// When the offset matches the stored one the streak continues. When it is larger a day was
 		// skipped and the streak restarts at 1. When it is smaller, as on a same-day relaunch
-		// after claiming, both the count and CallTheDailyBonus stay unchanged.
-		if (PlayerPrefs.GetInt ("DifferentDate") == PlayerPrefs.GetInt ("Previousvalue")) 
+		// after claiming, or the bonus was given today, both the count and CallTheDailyBonus stay
+		// unchanged.
+		if (!givenToday && (PlayerPrefs.GetInt ("DifferentDate") == PlayerPrefs.GetInt ("Previousvalue"))) 
 		{
 			Debug.Log ("NotSkippedDay");
 			checktimebonus = true;
@@ -136,7 +142,7 @@ public class Menu : MonoBehaviour {
 
 		}
 
-		else if (PlayerPrefs.GetInt ("DifferentDate") > PlayerPrefs.GetInt ("Previousvalue")) 
+		else if (!givenToday && (PlayerPrefs.GetInt ("DifferentDate") > PlayerPrefs.GetInt ("Previousvalue"))) 
 		{
 			checktimebonus = true;
 			Debug.Log ("GoBackToOneAgainSkippedDay");
@@ -172,7 +178,7 @@ public class Menu : MonoBehaviour {
 				// x and y are viewport fractions, and each day has its own marker position.
 				TodaydayTex.transform.position = new Vector3 (0.08f, 0.35f, 7);
 				// here you can give the daily bonus.
-				PlayerPrefs.SetInt ("TotalScore", (PlayerPrefs.GetInt ("TotalScore") + 100)); // 100 for first day
+				if (!givenToday) PlayerPrefs.SetInt ("TotalScore", (PlayerPrefs.GetInt ("TotalScore") + 100)); // 100 for first day
 				DailyCashText.text= string.Empty+100;
 				// Integer division, for example 1280 / 35 = 36.
 				DailyCashText.fontSize = Screen.width / 35;
@@ -186,7 +192,7 @@ public class Menu : MonoBehaviour {
 				Day2.transform.position = new Vector3 (Day2.transform.position.x, Day2.transform.position.y, 5);
 				TodaydayTex.transform.position = new Vector3 (0.301f, 0.35f, 7);
 
-				PlayerPrefs.SetInt ("TotalScore", (PlayerPrefs.GetInt ("TotalScore") + 200));
+				if (!givenToday) PlayerPrefs.SetInt ("TotalScore", (PlayerPrefs.GetInt ("TotalScore") + 200));
 				DailyCashText.text= string.Empty+200;
 				DailyCashText.fontSize = Screen.width / 35;
 
@@ -201,7 +207,7 @@ public class Menu : MonoBehaviour {
 				
 				Day3.transform.position = new Vector3 (Day3.transform.position.x, Day3.transform.position.y, 5);
 				TodaydayTex.transform.position = new Vector3 (0.526f, 0.35f, 7);
-				PlayerPrefs.SetInt ("TotalScore", (PlayerPrefs.GetInt ("TotalScore") + 300));
+				if (!givenToday) PlayerPrefs.SetInt ("TotalScore", (PlayerPrefs.GetInt ("TotalScore") + 300));
 				DailyCashText.text= string.Empty+300;
 				DailyCashText.fontSize = Screen.width / 35;
 
@@ -218,7 +224,7 @@ public class Menu : MonoBehaviour {
 				
 				Day4.transform.position = new Vector3 (Day4.transform.position.x, Day4.transform.position.y, 5);
 				TodaydayTex.transform.position = new Vector3 (0.75f, 0.35f, 7);
-				PlayerPrefs.SetInt ("TotalScore", (PlayerPrefs.GetInt ("TotalScore") + 400));
+				if (!givenToday) PlayerPrefs.SetInt ("TotalScore", (PlayerPrefs.GetInt ("TotalScore") + 400));
 				DailyCashText.text= string.Empty+400;
 				DailyCashText.fontSize = Screen.width / 35;
 				Day1ClaimedImg.enabled=true;
@@ -237,7 +243,7 @@ public class Menu : MonoBehaviour {
 				
 				Day5.transform.position = new Vector3 (Day5.transform.position.x, Day5.transform.position.y, 5);
 				TodaydayTex.transform.position = new Vector3 (1.02f, 0.35f, 7);
-				PlayerPrefs.SetInt ("TotalScore", (PlayerPrefs.GetInt ("TotalScore") + 500));
+				if (!givenToday) PlayerPrefs.SetInt ("TotalScore", (PlayerPrefs.GetInt ("TotalScore") + 500));
 				DailyCashText.text= string.Empty+500;
 				DailyCashText.fontSize = Screen.width / 35;
 				Day1ClaimedImg.enabled=true;
@@ -257,7 +263,7 @@ public class Menu : MonoBehaviour {
 				Debug.Log("Day6");
 				Day6.transform.position = new Vector3 (Day6.transform.position.x, Day6.transform.position.y, 5);
 				TodaydayTex.transform.position = new Vector3 (1.2657f, 0.35f, 7);
-				PlayerPrefs.SetInt ("TotalScore", (PlayerPrefs.GetInt ("TotalScore") + 600));
+				if (!givenToday) PlayerPrefs.SetInt ("TotalScore", (PlayerPrefs.GetInt ("TotalScore") + 600));
 				DailyCashText.text= string.Empty+600;
 				DailyCashText.fontSize = Screen.width / 35;
 				Day1ClaimedImg.enabled=true;
@@ -278,7 +284,7 @@ public class Menu : MonoBehaviour {
 				Debug.Log("Day7");
 				Day7.transform.position = new Vector3 (Day7.transform.position.x, Day7.transform.position.y, 5);
 				TodaydayTex.transform.position = new Vector3 (1.501f, 0.35f, 7);
-				PlayerPrefs.SetInt ("TotalScore", (PlayerPrefs.GetInt ("TotalScore") + 700));
+				if (!givenToday) PlayerPrefs.SetInt ("TotalScore", (PlayerPrefs.GetInt ("TotalScore") + 700));
 				DailyCashText.text= string.Empty+700;
 				DailyCashText.fontSize = Screen.width / 35;
 				Day1ClaimedImg.enabled=true;
@@ -303,7 +309,7 @@ public class Menu : MonoBehaviour {
 				Day7More.transform.position = new Vector3 (Day7More.transform.position.x, Day7More.transform.position.y, 5);
 				TodaydayTex.transform.position = new Vector3 (1.237f, 0.356f, 7);
 				DayText.transform.position= new Vector3 (DayText.transform.position.x, DayText.transform.position.y, 7);
-				PlayerPrefs.SetInt ("TotalScore", (PlayerPrefs.GetInt ("TotalScore") + 700));
+				if (!givenToday) PlayerPrefs.SetInt ("TotalScore", (PlayerPrefs.GetInt ("TotalScore") + 700));
 				DailyCashText.text= string.Empty+700;
 				DailyCashText.fontSize = Screen.width / 35;
 				Day1ClaimedImg.enabled=true;

@@ -7,9 +7,14 @@ public class MenuTests : Fresh
 {
     static Menu Launch(int day)
     {
+        return Launch(new DateTime(2026, 3, day));
+    }
+
+    static Menu Launch(DateTime date)
+    {
         Engine.Reset();
         Menu menu = Scenes.Menu();
-        typeof(Menu).GetField("currentdate", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(menu, new DateTime(2026, 3, day));
+        typeof(Menu).GetField("currentdate", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(menu, date);
         Engine.Step();
         return menu;
     }
@@ -42,7 +47,12 @@ public class MenuTests : Fresh
     [Fact]
     public void StreakCountsOnTheNextDayAndRestartsAfterASkippedDay()
     {
-        Click(Launch(10));
+        Launch(10);
+        Menu relaunch = Launch(10);
+        Assert.Equal(1, PlayerPrefs.GetInt("CurrentDayCount"));
+        Assert.Equal(100, PlayerPrefs.GetInt("TotalScore"));
+        Assert.True(relaunch.DailyBonusObject.activeSelf);
+        Click(relaunch);
         Engine.Run(1);
         Menu sameDay = Launch(10);
         Assert.False(sameDay.DailyBonusObject.activeSelf);
@@ -59,6 +69,20 @@ public class MenuTests : Fresh
         Launch(13);
         Assert.Equal(1, PlayerPrefs.GetInt("CurrentDayCount"));
         Assert.Equal(400, PlayerPrefs.GetInt("TotalScore"));
+    }
+
+    [Fact]
+    public void StreakGoesOnIntoTheNextMonth()
+    {
+        Click(Launch(new DateTime(2026, 12, 30)));
+        Engine.Run(1);
+        Click(Launch(new DateTime(2026, 12, 31)));
+        Engine.Run(1);
+
+        Menu january = Launch(new DateTime(2027, 1, 1));
+        Assert.True(january.DailyBonusObject.activeSelf);
+        Assert.Equal(3, PlayerPrefs.GetInt("CurrentDayCount"));
+        Assert.Equal(600, PlayerPrefs.GetInt("TotalScore"));
     }
 
     [Fact]
