@@ -121,7 +121,8 @@ public class octopus_Info : MonoBehaviour
          health1.SetActive(false);
         
       }
-      else if(healthPoints==0)
+      // health2 goes off at the first hit to 0, so a later arrow starts no second death.
+      else if(healthPoints==0 && health2.activeSelf)
       {
       health2.SetActive(false);
        
