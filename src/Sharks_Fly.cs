@@ -12,23 +12,23 @@ public class Sharks_Fly : MonoBehaviour {
     {
         // Resets the time scale, since Invoke delays stop while the game is paused.
         Time.timeScale = 1;
-        F();
+        ShowFirstShark();
     }
 
-    void F ()
+    void ShowFirstShark ()
     {
         first_shark.SetActive(true);
         Second_shark.SetActive(false);
 
-        Invoke("S",7);
+        Invoke("ShowSecondShark",7);
 
     }
 
-    void S()
+    void ShowSecondShark()
     {
         Second_shark.SetActive(true);
         first_shark.SetActive(false);
 
-         Invoke("F",7);
+         Invoke("ShowFirstShark",7);
     }
 }
