@@ -9,7 +9,7 @@ namespace UnityStandardAssets.Characters.ThirdPerson{
 public class octopus_Info : MonoBehaviour 
 {
 	 public static octopus_Info octopus_reference;
-	 private GameObject makegob;
+	 private GameObject hitGob;
 
 	public int healthPoints = 3;
 
@@ -58,10 +58,10 @@ public class octopus_Info : MonoBehaviour
 				healthPoints=0;
 			}
             
-         makegob = HitInfo.gameObject;
+         hitGob = HitInfo.gameObject;
          // Freezing the arrow's body makes it stick where it hit.
-         makegob.GetComponent<Rigidbody>().velocity = new Vector3(0,0,0);
-            makegob.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePosition |
+         hitGob.GetComponent<Rigidbody>().velocity = new Vector3(0,0,0);
+            hitGob.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePosition |
                  RigidbodyConstraints.FreezeRotation;
               Time.timeScale = 1;
               

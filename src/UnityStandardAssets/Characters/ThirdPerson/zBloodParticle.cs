@@ -12,7 +12,7 @@ public class zBloodParticle : MonoBehaviour {
 	public GameObject HealthImage1,HealthImage2,HealthImage3;
 	public GameObject directinlight;
 	public GameObject Rope_Anim;
-	GameObject makegob;
+	GameObject hitGob;
 	Color getImage;
 	public int Health;
 	public bool nowPerform;
@@ -52,13 +52,13 @@ public class zBloodParticle : MonoBehaviour {
 				}else  if(Health==1){
 					Health=0;
 				}
-			// makegob holds only the latest arrow. If two arrows hit before DestroyHitGob runs,
+			// hitGob holds only the latest arrow. If two arrows hit before DestroyHitGob runs,
 			// only the later one is destroyed.
-			makegob=HitInfo.gameObject;
+			hitGob=HitInfo.gameObject;
 			// The arrow is stopped and frozen so it stays where it struck until DestroyHitGob
 			// removes it.
-			makegob.GetComponent<Rigidbody>().velocity=new Vector3(0f,0f,0f);
-			makegob.GetComponent<Rigidbody>().constraints=RigidbodyConstraints.FreezeAll;
+			hitGob.GetComponent<Rigidbody>().velocity=new Vector3(0f,0f,0f);
+			hitGob.GetComponent<Rigidbody>().constraints=RigidbodyConstraints.FreezeAll;
 		}
 		// && binds tighter than ||, so this reads as (Player and Health 1) or (Player and
 		// Touched). An arrow collider never enters this branch.
@@ -276,7 +276,7 @@ public class zBloodParticle : MonoBehaviour {
 	/// and updates the health icons.
 	/// </summary>
 	public void DestroyHitGob(){
-			Destroy(makegob);
+			Destroy(hitGob);
 			Time.timeScale=1.0f;
 			slowmotionScript.slowmotionscriptreference.RayEnemyFront=false;
 			CameraManager.Cam_Manage_Reference.InputOnOff();	
