@@ -60,7 +60,7 @@ public class octopus_Info : MonoBehaviour
             
          hitGob = HitInfo.gameObject;
          // Freezing the arrow's body makes it stick where it hit.
-         hitGob.GetComponent<Rigidbody>().velocity = new Vector3(0,0,0);
+         hitGob.GetComponent<Rigidbody>().velocity = Vector3.zero;
             hitGob.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePosition |
                  RigidbodyConstraints.FreezeRotation;
               Time.timeScale = 1;

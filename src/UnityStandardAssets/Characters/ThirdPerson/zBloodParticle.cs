@@ -57,7 +57,7 @@ public class zBloodParticle : MonoBehaviour {
 			hitGob=HitInfo.gameObject;
 			// The arrow is stopped and frozen so it stays where it struck until DestroyHitGob
 			// removes it.
-			hitGob.GetComponent<Rigidbody>().velocity=new Vector3(0f,0f,0f);
+			hitGob.GetComponent<Rigidbody>().velocity=Vector3.zero;
 			hitGob.GetComponent<Rigidbody>().constraints=RigidbodyConstraints.FreezeAll;
 		}
 		// && binds tighter than ||, so this reads as (Player and Health 1) or (Player and
