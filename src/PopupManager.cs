@@ -28,8 +28,7 @@ public class PopupManager : MonoBehaviour {
     public bool checkpopupdisplay()
     {
         // Random.Range with ints excludes 50, so 0 to 49 gives 25 even numbers: a 50% chance.
-        int hsf = Random.Range(0, 50);
-        if(hsf%2==0)
+        if(Random.Range(0, 50)%2==0)
         {
             return true;
         }
