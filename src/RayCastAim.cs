@@ -7,9 +7,8 @@ public class RayCastAim : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        Vector3 aimobj = transform.TransformDirection(Vector3.forward);
         // Looks 100 units along local forward.
-        if (Physics.Raycast(transform.position, aimobj, out hitinfo, 100))
+        if (Physics.Raycast(transform.position, transform.TransformDirection(Vector3.forward), out hitinfo, 100))
         {
             // When nothing is hit, the sprite keeps its last state.
             if (hitinfo.transform.tag == "Enemy")
