@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Move_FrontBack : MonoBehaviour
 {
-    float val;
+    float step;
     // Use this for initialization
     void Start()
     {
@@ -11,10 +11,10 @@ public class Move_FrontBack : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // val grows every frame and is added to x every frame, so the drift speeds up: after 10
+        // step grows every frame and is added to x every frame, so the drift speeds up: after 10
         // seconds each frame adds 0.01.
-        val = val + 0.001f * Time.deltaTime;
-        gameObject.transform.position = new Vector3(transform.position.x + val, transform.position.y, transform.position.z);
+        step = step + 0.001f * Time.deltaTime;
+        gameObject.transform.position = new Vector3(transform.position.x + step, transform.position.y, transform.position.z);
     }
 
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 public class RopePhysics : MonoBehaviour
 {
     Vector3 newpos, Oldpos;
-    float speed = 0.5f;
+    float factor = 0.5f;
     // Use this for initialization
     void Start()
     {
@@ -17,6 +17,6 @@ public class RopePhysics : MonoBehaviour
 
         // With the fixed factor 0.5, the object always sits at the midpoint, 1 unit above where it
         // started.
-        gameObject.transform.position = Vector3.Lerp(Oldpos, newpos, speed);
+        gameObject.transform.position = Vector3.Lerp(Oldpos, newpos, factor);
     }
 }
