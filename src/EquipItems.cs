@@ -30,7 +30,7 @@ public class EquipItems : MonoBehaviour
 				eq = gameObject.AddComponent<InvEquipment>();
 			}
 
-			int itemCount = 12;
+			int qualityLevels = 12;
 
 			for (int i = 0, imax = itemIDs.Length; i < imax; ++i)
 			{
@@ -42,7 +42,7 @@ public class EquipItems : MonoBehaviour
 					InvGameItem gi = new InvGameItem(id, baseItem);
 					// The int overload of Random.Range excludes the max, so the quality is 0 to
 					// 11.
-					gi.quality = (InvGameItem.Quality)Random.Range(0, itemCount);
+					gi.quality = (InvGameItem.Quality)Random.Range(0, qualityLevels);
 					gi.itemLevel = NGUITools.RandomRange(baseItem.minItemLevel, baseItem.maxItemLevel);
 					eq.Equip(gi);
 				}

@@ -28,14 +28,14 @@ public class EquipRandomItem : MonoBehaviour
 		// If we have no items, there is nothing to add
 		if (itemList.Count == 0) return;
 
-		int itemCount = 12;
+		int qualityLevels = 12;
 		// This is an index into that item list, and it is also passed on as the item's id.
 		int id = Random.Range(0, itemList.Count);
 		InvBaseItem baseItem = itemList[id];
 
 		InvGameItem gi = new InvGameItem(id, baseItem);
 		// The int overload of Random.Range excludes the max, so the quality is 0 to 11.
-		gi.quality = (InvGameItem.Quality)Random.Range(0, itemCount);
+		gi.quality = (InvGameItem.Quality)Random.Range(0, qualityLevels);
 		gi.itemLevel = NGUITools.RandomRange(baseItem.minItemLevel, baseItem.maxItemLevel);
 		equipment.Equip(gi);
 	}
