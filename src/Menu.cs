@@ -1,5 +1,4 @@
 using UnityEngine;
-using System;
 
 /// <summary>
 /// Daily login bonus kept in PlayerPrefs. DifferentDate is today's day-of-month minus TotalDays,
@@ -70,11 +69,8 @@ public class Menu : MonoBehaviour {
 			&& (PlayerPrefs.GetInt ("DifferentDate") == currentdate.Day - PlayerPrefs.GetInt ("TotalDays") + PlayerPrefs.GetInt ("ValueToAdd"));
 
 		// Month Code
-		String MonthNew = String.Format("{0:D1}", currentdate.Month);
-		Debug.Log("MonthNew"+MonthNew);
-		// parses the string 
-		int parsedMonthValue = Int32.Parse(MonthNew);
-		Debug.Log("MonthNew1"+MonthNew);
+		Debug.Log("MonthNew"+currentdate.Month);
+		Debug.Log("MonthNew1"+currentdate.Month);
 
 		// GetInt returns 0 for a missing key, so this branch runs only on the first launch, before
 		// any claim sets TempForMonth.
@@ -82,7 +78,7 @@ public class Menu : MonoBehaviour {
 		{
 			Debug.Log("FirstMonth");
 
-			PlayerPrefs.SetInt ("MonthNumber", parsedMonthValue);
+			PlayerPrefs.SetInt ("MonthNumber", currentdate.Month);
 			PlayerPrefs.SetInt ("ValueToAdd", PlayerPrefs.GetInt ("Previousvalue"));
 			PlayerPrefs.SetInt ("TempForMonth", 1);
 		}
@@ -90,26 +86,23 @@ public class Menu : MonoBehaviour {
 
 		// When the month number goes down, as from December to January, the stored month is cleared
 		// so that the next month step below runs as well.
-		if (PlayerPrefs.GetInt ("MonthNumber") > parsedMonthValue)
+		if (PlayerPrefs.GetInt ("MonthNumber") > currentdate.Month)
 		{
 			Debug.Log("Dec Month");
 			PlayerPrefs.SetInt ("MonthNumber", 0);
 		}
 
-		if (parsedMonthValue > PlayerPrefs.GetInt ("MonthNumber"))
+		if (currentdate.Month > PlayerPrefs.GetInt ("MonthNumber"))
 		{
 			Debug.Log("NextMonth");
 			PlayerPrefs.SetInt ("ValueToAdd", (PlayerPrefs.GetInt ("Previousvalue")+ (PlayerPrefs.GetInt ("TotalDays")-1)));
-			PlayerPrefs.SetInt ("MonthNumber", parsedMonthValue);
+			PlayerPrefs.SetInt ("MonthNumber", currentdate.Month);
 		}
 
 
 		// Month Code
 
-		String day = String.Format("{0:D1}", currentdate.Day);
-		// parses the string
-		int parsedDayValue = Int32.Parse(day);
-		Debug.Log("DayNumber"+parsedDayValue);
+		Debug.Log("DayNumber"+currentdate.Day);
 		
 	
 
@@ -118,10 +111,10 @@ public class Menu : MonoBehaviour {
 		if ((PlayerPrefs.GetInt ("DifferentDate") == 0) && (PlayerPrefs.GetInt ("Previousvalue") == 0))
 		{
 			Debug.Log("aaaaaaaaaaaaaa");
-			PlayerPrefs.SetInt ("TotalDays", parsedDayValue);
+			PlayerPrefs.SetInt ("TotalDays", currentdate.Day);
 		}
 		// ValueToAdd carries the offset over a month change.
-		PlayerPrefs.SetInt ("DifferentDate", (parsedDayValue - PlayerPrefs.GetInt ("TotalDays") + PlayerPrefs.GetInt ("ValueToAdd")));
+		PlayerPrefs.SetInt ("DifferentDate", (currentdate.Day - PlayerPrefs.GetInt ("TotalDays") + PlayerPrefs.GetInt ("ValueToAdd")));
 
 		
 		Debug.Log("DifferentDate" + PlayerPrefs.GetInt ("DifferentDate"));
